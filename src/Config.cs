@@ -1,0 +1,9 @@
+using System;
+
+namespace DAL
+{
+    public class Config
+    {
+        public static string StorageConnectionString => Environment.GetEnvironmentVariable("StorageConnectionString");
+    }
+}
