@@ -4,7 +4,7 @@ using DAL;
 using Microsoft.WindowsAzure.Storage;
 using Xunit;
 
-namespace Services.Tests
+namespace Services
 {
     public class AzureTests
     {
